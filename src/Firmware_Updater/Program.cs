@@ -1,0 +1,57 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.IO.Ports;
+
+namespace Firmware_Updater
+{
+    static class Program
+    {
+        /// <summary>
+        /// Punto de entrada principal para la aplicación.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            string cArch = Application.ExecutablePath;
+
+            // Get the directory to this file
+            FileInfo cFi = new FileInfo(cArch);
+            string p = cFi.DirectoryName;
+
+            string localApp = Path.Combine("TalroRo", "Firmware Updater");
+            string commonPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            string combinedCommon = Path.Combine(commonPath, localApp);
+
+            // Translation files are looked up in the shared application-data folder for all users,
+            // not next to the executable.
+            string cDir = Path.Combine(combinedCommon, "Localization");
+
+            bool cExist = Directory.Exists(cDir);
+
+            // Both checks show an error and return before any window is created, so the
+            // application exits.
+            if(!cExist)
+            {
+                MessageBox.Show("Localization Directory Doesn't Exist", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            // Any file counts here, not only the *.mb files that the localizator reads.
+            string[] cLController = Directory.GetFiles(cDir);
+
+            if (cLController.Length == 0)
+            {
+                MessageBox.Show("Localization Directory Doesn't Contain Any Localization File", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // The form receives the full path of the translation folder.
+            Application.Run(new FirmwareUpdater(cDir));
+        }
+
+
+    }
+}
