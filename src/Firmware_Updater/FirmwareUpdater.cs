@@ -127,10 +127,9 @@ namespace Firmware_Updater
             DialogResult result = choofdlog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                m_firmwareFile = choofdlog.FileName;
-
-                if(CheckFirmwareFile(m_firmwareFile))
+                if(CheckFirmwareFile(choofdlog.FileName))
                 {
+                    m_firmwareFile = choofdlog.FileName;
                     DecryptFile(m_firmwareFile, m_outputFile, "KEY_HERE");
 
                     if(File.Exists(m_outputFile))

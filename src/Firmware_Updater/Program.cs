@@ -37,8 +37,8 @@ namespace Firmware_Updater
                 return;
             }
 
-            // Any file counts here, not only the *.mb files that the localizator reads.
-            string[] cLController = Directory.GetFiles(cDir);
+            // Only the *.mb files count, as only those are read by the localizator.
+            string[] cLController = Directory.GetFiles(cDir, "*.mb");
 
             if (cLController.Length == 0)
             {

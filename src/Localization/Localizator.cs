@@ -43,9 +43,8 @@ namespace Localization
                     while (!file.EndOfStream)
                     {
                         string line = file.ReadLine();
-                        // Only the text between the first and second '=' is used as the value, so
-                        // a later '=' cuts the value off there.
-                        string[] pair = line.Split(new char[] { '=' });
+                        // The line is split at the first '=' only, so the value may hold '=' too.
+                        string[] pair = line.Split(new char[] { '=' }, 2);
                         // The key is matched case-insensitively, while the language name keeps its
                         // case. Only the first such line in a file counts.
                         if (pair.Length > 1 && pair[0].ToLower() == "language name")
@@ -90,7 +89,7 @@ namespace Localization
                     while (!file.EndOfStream)
                     {
                         string line = file.ReadLine();
-                        string[] pair = line.Split(new char[] { '=' });
+                        string[] pair = line.Split(new char[] { '=' }, 2);
                         if (pair.Length > 1 && pair[0].ToLower() == "language name")
                         {
                             if (m_availableLanguages.ContainsKey(pair[1]))
@@ -126,7 +125,7 @@ namespace Localization
                 while (!file.EndOfStream)
                 {
                     string line = file.ReadLine();
-                    string[] pair = line.Split(new char[] { '=' });
+                    string[] pair = line.Split(new char[] { '=' }, 2);
                     if (pair.Length > 1)
                     {
                         // A key repeated later in the file overrides the earlier value.
