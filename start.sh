@@ -11,10 +11,8 @@ localization="/usr/share/TalroRo/Firmware Updater/Localization"
 mkdir -p "$localization"
 cp -u src/Firmware_Updater/Localization/*.mb "$localization/"
 
-# Mono's Process.Start looks for ds30loaderconsole.exe (the stand-in) in the working directory,
-# which the open-file dialog changes, then on PATH, where it must be executable.
+# Process.Start finds ds30loaderconsole.exe (the stand-in, built executable) in the working directory.
 app=src/Firmware_Updater/bin/Release/net48
 cp stubs/ds30loaderconsole/bin/Release/net48/ds30loaderconsole.exe "$app/"
-chmod +x "$app/ds30loaderconsole.exe"
 cd "$app"
-PATH="$PWD:$PATH" MONO_IOMAP=all exec mono Firmware_Updater.exe
+MONO_IOMAP=all exec mono Firmware_Updater.exe
