@@ -171,6 +171,7 @@ namespace Firmware_Updater
                     {
                         result = true;
                         m_currentDevice = device_name;
+                        m_currentFW_Version = file_name_split[1];
                         break;
                     }
                     else
@@ -178,8 +179,6 @@ namespace Firmware_Updater
                         result = false;
                     }
                 }
-
-                m_currentFW_Version = file_name_split[1];
             }
             else
             {
@@ -395,7 +394,7 @@ namespace Firmware_Updater
             UnicodeEncoding UE = new UnicodeEncoding();
             byte[] key = UE.GetBytes(password);
 
-            FileStream fsCrypt = new FileStream(inputFile, FileMode.Open);
+            FileStream fsCrypt = new FileStream(inputFile, FileMode.Open, FileAccess.Read);
 
             RijndaelManaged RMCrypto = new RijndaelManaged();
 
@@ -549,6 +548,7 @@ namespace Firmware_Updater
                 proc.BeginOutputReadLine();
                 proc.WaitForExit();
                 retVal = proc.ExitCode;
+                proc.Dispose();
 
                 m_downloading = false;
             }

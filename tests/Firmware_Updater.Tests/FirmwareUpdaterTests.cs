@@ -78,12 +78,27 @@ namespace Firmware_Updater.Tests
             return file;
         }
 
-        // What SelectFirmwareFile does once the dialog has returned the file.
+        // Answers the next dialog that the program opens, once it shows.
+        static void OnDialog(Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                answer(Application.OpenForms.Cast<Form>().Last());
+            };
+            timer.Start();
+        }
+
+        // Chooses the file in the dialog that Select File opens, as a user types its name and presses Enter.
         void SelectFirmware(string file)
         {
-            Assert.True((bool)Call("CheckFirmwareFile", file));
-            Call("DecryptFile", file, OutputFile, "KEY_HERE");
-            typeof(FirmwareUpdater).GetField("m_firmwareFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_form, file);
+            OnDialog(dialog =>
+            {
+                dialog.ActiveControl.Text = file;
+                dialog.AcceptButton.PerformClick();
+            });
+            Click("buttonSelectFile");
         }
 
         void Click(string button)
@@ -138,7 +153,18 @@ namespace Firmware_Updater.Tests
             atStep(1);
             Click("buttonNext");
             atStep(2);
+            SelectFirmware(Encrypted("badname.abin"));
+            string shown = null;
+            OnDialog(dialog =>
+            {
+                shown = dialog.Text;
+                dialog.Close();
+            });
+            Click("buttonNext");
+            Assert.Equal("File Selection Error!", shown);
+            atStep(2);
             SelectFirmware(Encrypted("altisv3_1.0.abin"));
+            Assert.EndsWith("altisv3_1.0.abin", Find<TextBox>("textBoxFirmwareFile").Text);
             Click("buttonNext");
             atStep(3);
             Upload("/nonexistent/port");
@@ -171,7 +197,13 @@ namespace Firmware_Updater.Tests
         [Fact]
         public void TheFirmwareFileIsDecryptedIntoTheTempFile()
         {
-            Call("DecryptFile", Encrypted("altisv3_1.0.abin"), OutputFile, "KEY_HERE");
+            // A read-only file, which another program also holds open for reading.
+            string file = Encrypted("altisv3_1.0.abin");
+            File.SetAttributes(file, FileAttributes.ReadOnly);
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Call("DecryptFile", file, OutputFile, "KEY_HERE");
+            }
 
             Assert.Equal(Hex, File.ReadAllText(OutputFile));
         }
@@ -183,6 +215,8 @@ namespace Firmware_Updater.Tests
             File.WriteAllBytes(port, new byte[0]);
             Click("buttonNext");
             SelectFirmware(Encrypted("externaldisplay_3.1.abin"));
+            // A file named after no known device is not taken, and leaves the version alone.
+            SelectFirmware(Encrypted("otherdevice_9.9.abin"));
             Click("buttonNext");
 
             string status = Upload(port);
