@@ -13,34 +13,26 @@ namespace Firmware_Updater
         [STAThread]
         static void Main()
         {
-            string cArch = Application.ExecutablePath;
-
-            // Get the directory to this file
-            FileInfo cFi = new FileInfo(cArch);
-            string p = cFi.DirectoryName;
-
             string localApp = Path.Combine("TalroRo", "Firmware Updater");
             string commonPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
             string combinedCommon = Path.Combine(commonPath, localApp);
 
             // Translation files are looked up in the shared application-data folder for all users,
             // not next to the executable.
-            string cDir = Path.Combine(combinedCommon, "Localization");
-
-            bool cExist = Directory.Exists(cDir);
+            string localizationPath = Path.Combine(combinedCommon, "Localization");
 
             // Both checks show an error and return before any window is created, so the
             // application exits.
-            if(!cExist)
+            if(!Directory.Exists(localizationPath))
             {
                 MessageBox.Show("Localization Directory Doesn't Exist", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             // Only the *.mb files count, as only those are read by the localizator.
-            string[] cLController = Directory.GetFiles(cDir, "*.mb");
+            string[] localizationFiles = Directory.GetFiles(localizationPath, "*.mb");
 
-            if (cLController.Length == 0)
+            if (localizationFiles.Length == 0)
             {
                 MessageBox.Show("Localization Directory Doesn't Contain Any Localization File", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -49,7 +41,7 @@ namespace Firmware_Updater
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The form receives the full path of the translation folder.
-            Application.Run(new FirmwareUpdater(cDir));
+            Application.Run(new FirmwareUpdater(localizationPath));
         }
 
 
