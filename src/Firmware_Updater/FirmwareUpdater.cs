@@ -121,15 +121,15 @@ namespace Firmware_Updater
 
         private void SelectFirmwareFile()
         {
-            OpenFileDialog choofdlog = new OpenFileDialog();
-            choofdlog.Filter = m_openFileDialogFilter;
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = m_openFileDialogFilter;
 
-            DialogResult result = choofdlog.ShowDialog();
+            DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                if(CheckFirmwareFile(choofdlog.FileName))
+                if(CheckFirmwareFile(openFileDialog.FileName))
                 {
-                    m_firmwareFile = choofdlog.FileName;
+                    m_firmwareFile = openFileDialog.FileName;
                     DecryptFile(m_firmwareFile, m_outputFile, "KEY_HERE");
 
                     if(File.Exists(m_outputFile))
@@ -485,7 +485,7 @@ namespace Firmware_Updater
 
         private void UpdateFirmwareThread()
         {
-            String result;
+            String time;
 
             WriteTextBox(m_localizator.GetLocalizedText("Device", true) + " : ");
             if(m_currentDevice == "altisv3")
@@ -498,8 +498,8 @@ namespace Firmware_Updater
             }
             WriteTextBox(m_localizator.GetLocalizedText("FW version", true)+ " : " + m_currentFW_Version + "\n");
 
-            result = System.DateTime.Now.TimeOfDay.Hours + ":" + System.DateTime.Now.TimeOfDay.Minutes + ":" + System.DateTime.Now.TimeOfDay.Seconds;
-            WriteTextBox(result + ": " + m_localizator.GetLocalizedText("Update Started", true) + "\n");
+            time = System.DateTime.Now.TimeOfDay.Hours + ":" + System.DateTime.Now.TimeOfDay.Minutes + ":" + System.DateTime.Now.TimeOfDay.Seconds;
+            WriteTextBox(time + ": " + m_localizator.GetLocalizedText("Update Started", true) + "\n");
 
             WriteTextBox(m_localizator.GetLocalizedText("Writing FW", true));
 
@@ -508,14 +508,14 @@ namespace Firmware_Updater
             ButtonEnabled(true);
 
             WriteTextBox("\n");
-            result = System.DateTime.Now.TimeOfDay.Hours + ":" + System.DateTime.Now.TimeOfDay.Minutes + ":" + System.DateTime.Now.TimeOfDay.Seconds;
+            time = System.DateTime.Now.TimeOfDay.Hours + ":" + System.DateTime.Now.TimeOfDay.Minutes + ":" + System.DateTime.Now.TimeOfDay.Seconds;
             if (retValue == 0)
             {
-                WriteTextBox(result + ": " + m_localizator.GetLocalizedText("Update Finished", true) + "\n");
+                WriteTextBox(time + ": " + m_localizator.GetLocalizedText("Update Finished", true) + "\n");
             }
             else
             {
-                WriteTextBox(result + ": " + m_localizator.GetLocalizedText("Update Failed", true) + "\n");
+                WriteTextBox(time + ": " + m_localizator.GetLocalizedText("Update Failed", true) + "\n");
             }
         }
 
