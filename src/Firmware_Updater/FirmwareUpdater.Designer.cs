@@ -44,7 +44,7 @@ namespace Firmware_Updater
             this.labelUploadStatus = new System.Windows.Forms.Label();
             this.labelFirmwareUploadText = new System.Windows.Forms.Label();
             this.labelFirmwareUploadCaption = new System.Windows.Forms.Label();
-            this.timerDownloadProgerss = new System.Windows.Forms.Timer(this.components);
+            this.timerDownloadProgress = new System.Windows.Forms.Timer(this.components);
             this.panelFinish = new System.Windows.Forms.Panel();
             this.labelFinishText = new System.Windows.Forms.Label();
             this.labelFinishCaption = new System.Windows.Forms.Label();
@@ -374,11 +374,11 @@ namespace Firmware_Updater
             this.labelFirmwareUploadCaption.Text = "Firmware Upload";
             this.labelFirmwareUploadCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // timerDownloadProgerss
+            // timerDownloadProgress
             // 
-            this.timerDownloadProgerss.Enabled = true;
-            this.timerDownloadProgerss.Interval = 500;
-            this.timerDownloadProgerss.Tick += new System.EventHandler(this.timerDownloadProgerss_Tick);
+            this.timerDownloadProgress.Enabled = true;
+            this.timerDownloadProgress.Interval = 500;
+            this.timerDownloadProgress.Tick += new System.EventHandler(this.timerDownloadProgress_Tick);
             // 
             // panelFinish
             // 
@@ -481,7 +481,7 @@ namespace Firmware_Updater
         private System.Windows.Forms.Label labelUploadStatus;
         private System.Windows.Forms.Label labelFirmwareUploadText;
         private System.Windows.Forms.Label labelFirmwareUploadCaption;
-        private System.Windows.Forms.Timer timerDownloadProgerss;
+        private System.Windows.Forms.Timer timerDownloadProgress;
         private System.Windows.Forms.RichTextBox richTextBoxUploadStatus;
         private System.Windows.Forms.Panel panelFinish;
         private System.Windows.Forms.Label labelFinishText;

@@ -603,7 +603,7 @@ namespace Firmware_Updater
             SelectFirmwareFile();
         }
 
-        private void timerDownloadProgerss_Tick(object sender, EventArgs e)
+        private void timerDownloadProgress_Tick(object sender, EventArgs e)
         {
             if(m_downloading)
             {

@@ -19,7 +19,7 @@ namespace Localization
         private Dictionary<string, string> m_localizedText;
 
         private string m_localizationPath = string.Empty;
-        private string m_actualLanguge = string.Empty;
+        private string m_actualLanguage = string.Empty;
 
         private List<string> m_newKeys;
 
@@ -159,7 +159,7 @@ namespace Localization
 
                 // This is set only after a successful load. GetLocalizedText needs it to know
                 // which file to append to.
-                m_actualLanguge = languageName;
+                m_actualLanguage = languageName;
 
                 return true;
             }
@@ -267,11 +267,11 @@ namespace Localization
                         {
                             // Before any language is set, missing keys are returned but not
                             // written anywhere.
-                            if (m_actualLanguge != string.Empty)
+                            if (m_actualLanguage != string.Empty)
                             {
                                 // Appends "key=" to the active language file. On the next load,
                                 // that line maps the key to itself.
-                                StreamWriter file = new StreamWriter(m_availableLanguages[m_actualLanguge], true);
+                                StreamWriter file = new StreamWriter(m_availableLanguages[m_actualLanguage], true);
                                 file.WriteLine(key + "=");
                                 file.Close();
                                 m_newKeys.Add(key);
@@ -312,7 +312,7 @@ namespace Localization
         {
             get
             {
-                return m_actualLanguge;
+                return m_actualLanguage;
             }
         }
     }
